@@ -21,9 +21,10 @@ public class JobsTests : IDisposable
     {
         _api = new WebApplicationFactory<Program>().WithWebHostBuilder(builder => builder
             .UseEnvironment("Production")
+            .UseUrls("http://127.0.0.1:0")
             .UseSetting("ConnectionStrings:gam", $"Data Source={Path.GetTempFileName()}")
             .UseSetting("ApiConfig:RequiresPwdValidation", "true"));
-        _api.UseKestrel(0);
+        _api.UseKestrel();
         _api.StartServer();
 
         using (var scope = _api.Services.CreateScope())
