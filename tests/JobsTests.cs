@@ -1,3 +1,5 @@
+using System.Net;
+using System.Net.Http.Json;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
@@ -68,6 +70,7 @@ public class JobsTests : IDisposable
     {
         var login = Login("0001", "1234", "E");
 
+        Assert.Null(await _zenbeZoService.AvisTrb(Login("0001", "wrong", "E")));
         Assert.Equal("Meeting at 9", (await _zenbeZoService.AvisTrb(login)).IsSignInOrSignOut);
         Assert.Equal("", (await _zenbeZoService.AvisTrb(login)).IsSignInOrSignOut);
     }
@@ -103,6 +106,7 @@ public class JobsTests : IDisposable
         Assert.Null(await _zenbeZoService.SignIn(Login("9999", "1234", "E")));
         Assert.Null(await _zenbeZoService.AvisTrb(Login("9999", "1234", "E")));
         Assert.Null(await _zenbeZoService.SignIn(Login("0002", "1234", "E")));
+        Assert.Equal(HttpStatusCode.Unauthorized, (await _api.CreateClient().PostAsJsonAsync("SignIn", Login("0002", "1234", "E"))).StatusCode);
         Assert.Empty(Movements());
     }
 }

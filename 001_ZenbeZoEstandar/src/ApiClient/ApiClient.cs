@@ -48,9 +48,8 @@ namespace ZenbeZo.Estandar.ApiClient
 
         public async Task<Trb?> GetTrbByUserCode(string userCode)
         {
-            // userCode is placed in the query string unescaped, so a code containing &, # or
-            // spaces changes the request; a null code sends an empty value.
-            var httpResponse = await _httpClient.GetAsync($"GetTrbByUserCode/?usercode={userCode}");
+            // userCode is URL-encoded into the query string; a null code sends an empty value.
+            var httpResponse = await _httpClient.GetAsync($"GetTrbByUserCode/?usercode={System.Net.WebUtility.UrlEncode(userCode)}");
             var jsonResult = await httpResponse.Content.ReadAsStringAsync();
 
             // A body of null comes back as a null Trb, which callers must handle.
@@ -59,7 +58,7 @@ namespace ZenbeZo.Estandar.ApiClient
 
         public async Task<LastShiftResult?> GetLastShiftByUserCode(string userCode)
         {
-            var httpResponse = await _httpClient.GetAsync($"GetLastShiftByUserCode/?usercode={userCode}");
+            var httpResponse = await _httpClient.GetAsync($"GetLastShiftByUserCode/?usercode={System.Net.WebUtility.UrlEncode(userCode)}");
             var jsonResult = await httpResponse.Content.ReadAsStringAsync();
 
             return JsonConvert.DeserializeObject<LastShiftResult?>(jsonResult);

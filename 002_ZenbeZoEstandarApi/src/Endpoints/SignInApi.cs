@@ -49,7 +49,7 @@ public static class SignInApi
             {
                 if (trb.Pwd != entity.Password)
                 {
-                    throw new Exception();
+                    return Results.Unauthorized();
                 }
             }
             
@@ -72,11 +72,15 @@ public static class SignInApi
             });
         });
 
-       app.MapPost("/AvisTrb", async (SignInModel entity, ITrbRepository trbRepository) =>
+       app.MapPost("/AvisTrb", async (SignInModel entity, ITrbRepository trbRepository, IOptions<ApiConfig> configuration) =>
         {
             if(await trbRepository.GetTrbByCode(entity.User) is not Trb trb)
             {
                 return Results.NotFound();
+            }
+            if(configuration.Value.RequiresPwdValidation && trb.Pwd != entity.Password)
+            {
+                return Results.Unauthorized();
             }
             var message = trb.Avis;
             trb.Avis = "";
