@@ -54,7 +54,7 @@ public static class SignInApi
             }
             
 
-            var TrbHis = new TrbHis
+            var trbHis = new TrbHis
             {
                 CodiTrb = entity.User,
                 Nom = trb.Nom+" "+trb.Cognoms,
@@ -63,12 +63,12 @@ public static class SignInApi
                 EntraSurt = entity.ShiftInOut
             };
 
-            await trbHisRepository.CreateTrbHis(TrbHis);
+            await trbHisRepository.CreateTrbHis(trbHis);
 
             return Results.Ok(new SignInResult()
             {
-                IsSignInOrSignOut = TrbHis.EntraSurt,
-                Name = TrbHis.Nom.Trim()
+                IsSignInOrSignOut = trbHis.EntraSurt,
+                Name = trbHis.Nom.Trim()
             });
         });
 
