@@ -22,33 +22,28 @@ namespace ZenbeZo.Estandar.AppService
         /// </summary>
         public async Task<LastShiftResult> GetLastShift(LoginPageViewModel loginPageViewModel)
         {
-            var model = await _apiClient.GetLastShiftByUserCode(loginPageViewModel.User);
-            return model;
+            return await _apiClient.GetLastShiftByUserCode(loginPageViewModel.User);
         }
         public async Task<LastShiftResult> GetLastShift(string userCode)
         {
-            var model = await _apiClient.GetLastShiftByUserCode(userCode);
-            return model;
+            return await _apiClient.GetLastShiftByUserCode(userCode);
         }
 
         public async Task<Trb?> GetTrb(string userCode)
         {
-            var model = await _apiClient.GetTrbByUserCode(userCode);
-            return model;
+            return await _apiClient.GetTrbByUserCode(userCode);
         }
 
         public async Task<SignInResult> SignIn(LoginPageViewModel login)
         {
-            var model = await _apiClient.SignInAsync(login);
-            return model;
+            return await _apiClient.SignInAsync(login);
         }
         /// <summary>
         /// Posts the same login payload as SignIn and returns the same result shape.
         /// </summary>
         public async Task<SignInResult> AvisTrb(LoginPageViewModel login)
         {
-            var model = await _apiClient.AvisTrbAsync(login);
-            return model;
+            return await _apiClient.AvisTrbAsync(login);
         }
     }
 }

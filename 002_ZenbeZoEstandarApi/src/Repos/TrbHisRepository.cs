@@ -25,12 +25,10 @@ public class TrbHisRepository : ITrbHisRepository
     {
         // Newest by Data first; Sys215 breaks ties between entries with the same Data. Null when
         // the code has no history.
-        var result = await _db.TrbHis
+        return await _db.TrbHis
             .Where(c => c.CodiTrb == code)
             .OrderByDescending(c => c.Data)
             .ThenByDescending(s => s.Sys215)
             .FirstOrDefaultAsync();
-
-        return result;
     }
 }

@@ -25,10 +25,8 @@ public class TrbRepository : ITrbRepository
     async public Task<Trb?> GetTrbByCode(string code)
     {
         // Without an ordering, which row is returned is not fixed if several share the code.
-        var result = await _db.Trb
+        return await _db.Trb
             .Where(c => c.CodiTrb == code)
             .FirstOrDefaultAsync();
-
-        return result;
     }
 }
